@@ -198,6 +198,8 @@ namespace ThreeHeadedDog
         string command1 = "test";
         String uid = "";
         String kDomain = "";
+        // Keytab principal rows (dropdown text) and their service, spn, realm, version and enc_type_name
+        Dictionary<string, Dictionary<string, string>> ktutil_spns = new Dictionary<string, Dictionary<string, string>>();
 
         System.Net.CookieContainer cookies = new System.Net.CookieContainer();
 

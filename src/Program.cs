@@ -1,0 +1,17 @@
+using System;
+using System.Windows.Forms;
+
+namespace ThreeHeadedDog
+{
+    static class Program
+    {
+        // The main entry point for the application
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new ThreeHeadedDog());
+        }
+    }
+}
