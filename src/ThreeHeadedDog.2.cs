@@ -524,8 +524,9 @@ namespace ThreeHeadedDog
             else if (classType == "spn" || classType == "spns")
             {
                 // Modify SPN object to look for HTTP service
-                string searchStringHttp = "HTTP/" + searchString;
-                // "HTTP/" is added here, so callers pass the bare host name for "spn" and "spns".
+                string searchStringHttp = searchString.Contains("/") ? searchString : "HTTP/" + searchString;
+                // "HTTP/" is added to a bare host name; the extra SPN checks pass the whole SPN
+                // (HTTP/... or RCMD/...), which is searched as it is.
                 searchFilter = "(&(objectClass=user)(servicePrincipalName=" + EscapeLdapValue(searchStringHttp) + "))";
             }
             else
