@@ -15,8 +15,9 @@ namespace ThreeHeadedDog.Tests
         public const string RestUser = "admin";
         public const string RestPassword = "webgateway";
 
-        // Starts the gateway and update server stand-in on Ui.GatewayPort, serving the given version
-        public static Process StartGateway(string version)
+        // Starts the gateway and update server stand-in on Ui.GatewayPort, serving the given
+        // version; disposing it stops it
+        public static IDisposable StartGateway(string version)
         {
             var gateway = Process.Start(new ProcessStartInfo("mono", string.Join(" ", "GatewayServer.exe", Ui.GatewayPort, RestUser, RestPassword, version, "http://downloads.example/thd.zip"))
             {
@@ -25,7 +26,26 @@ namespace ThreeHeadedDog.Tests
                 WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory
             });
             gateway.StandardOutput.ReadLine();
-            return gateway;
+            return new Stop(() =>
+            {
+                gateway.Kill();
+                gateway.WaitForExit();
+            });
+        }
+
+        class Stop : IDisposable
+        {
+            readonly Action stop;
+
+            public Stop(Action stop)
+            {
+                this.stop = stop;
+            }
+
+            public void Dispose()
+            {
+                stop();
+            }
         }
 
         // What the gateway stand-in answers a logged-in GET

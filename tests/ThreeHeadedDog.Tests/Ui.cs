@@ -85,8 +85,9 @@ namespace ThreeHeadedDog.Tests
         }
 
         // Runs an action that opens modal windows, and gives what each one showed as it is closed:
-        // its title, a new line, then its message (MessageBox) or its text (SyntaxForm)
-        public static List<string> Dialogs(Action action)
+        // its title, a new line, then its message (MessageBox) or its text (SyntaxForm). A Save
+        // dialog is answered with saveAs when it is given.
+        public static List<string> Dialogs(Action action, string saveAs = null)
         {
             var shown = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -94,6 +95,13 @@ namespace ThreeHeadedDog.Tests
             {
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
+                    Button save = dialog.Controls.OfType<Button>().FirstOrDefault(button => button.Text == "Save");
+                    if (saveAs != null && save != null)
+                    {
+                        dialog.Controls.OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = saveAs;
+                        save.PerformClick();
+                        continue;
+                    }
                     object message = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog);
                     shown.Add(dialog.Text + "\n" + (message ?? dialog.Controls.OfType<TextBox>().FirstOrDefault()?.Text));
                     dialog.Close();
