@@ -390,15 +390,12 @@ namespace ThreeHeadedDog
             else if (ldapExists(cnValue, classType))
             {
                 // Update Validate CN box
-                if (validateDomainStatus.Text != "")
-                {
-                    validateCnMessage.AppendText("❗  Could not check CN.", Color.Orange, true);
-                    goodInput = true;
-                }
-                else
-                {
-                    validateCnMessage.AppendText("✘ CN is in use.", Color.Red, true);
-                }
+                validateCnMessage.AppendText("✘ CN is in use.", Color.Red, true);
+            }
+            else if (validateDomainStatus.Text != "")
+            {
+                validateCnMessage.AppendText("❗  Could not check CN.", Color.Orange, true);
+                goodInput = true;
             }
             else
             {

@@ -166,6 +166,7 @@ namespace ThreeHeadedDog.Tests
         {
             Stubs.WithoutDirectory(() => Ui.Run(form =>
             {
+                Assert.Equal("❗  Could not check CN.", Check(form, "cnInput", "New Kerberos Account", "validateCnMessage"));
                 Assert.Equal("❗  Could not check Username.", Check(form, "usernameInput", "svc-mwg-kerb01", "validateUsernameMessage"));
                 Assert.Equal("✘ Disconnected from domain.", form.Get<RichTextBox>("validateDomainStatus").Text);
                 Assert.True(form.Get<CheckBox>("settingsDisableValidation").Checked);
