@@ -210,6 +210,9 @@ namespace ThreeHeadedDog
         // REALM
         private bool validate_realm(object sender, EventArgs e, string classType = "realm")
         {
+            // Use this to tell the rules function that this test passed
+            bool goodInput = false;
+
             // Clear the validate messages box
             validateDomainMessage.Clear();
 
@@ -220,9 +223,10 @@ namespace ThreeHeadedDog
             else
             {
                 validateDomainMessage.AppendText("✔ Domain is resolvable.", Color.Green, true);
+                goodInput = true;
             }
 
-            return true;
+            return goodInput;
         }
 
         // Alt SPNs
@@ -619,6 +623,7 @@ namespace ThreeHeadedDog
 
             // Set search values
             search.Filter = gpoSearchFilter;
+            search.PageSize = 1000;
             search.PropertiesToLoad.Add("sAMAccountName");
             search.PropertiesToLoad.Add("objectSid");
 
@@ -644,14 +649,17 @@ namespace ThreeHeadedDog
                         // Each group is listed as "name  (SID)", one per line.
                         this.groupList.Text += group_name + "  (" + sid + ")" + "\r\n";
 
+                        // The name is escaped for the XML, so names with & or ' keep the list valid
+                        string xml_name = System.Security.SecurityElement.Escape(group_name);
+
                         // Create a middle section item for each result
-                        middleXml = middleXml + "          <listEntry>\r\n        <complexEntry defaultRights='2'>\r\n          <acElements/>\r\n          <configurationProperties>\r\n            <configurationProperty key='key' type='com.scur.type.string' encrypted='false' value='" + @sid + "'/>\r\n            <configurationProperty key='value' type='com.scur.type.string' encrypted='false' value= '" + group_name + "' />\r\n          </configurationProperties>\r\n        </complexEntry>\r\n        <description></description>\r\n      </listEntry>\r\n";
+                        middleXml = middleXml + "          <listEntry>\r\n        <complexEntry defaultRights='2'>\r\n          <acElements/>\r\n          <configurationProperties>\r\n            <configurationProperty key='key' type='com.scur.type.string' encrypted='false' value='" + @sid + "'/>\r\n            <configurationProperty key='value' type='com.scur.type.string' encrypted='false' value= '" + xml_name + "' />\r\n          </configurationProperties>\r\n        </complexEntry>\r\n        <description></description>\r\n      </listEntry>\r\n";
 
 
                         // Create a middle REST section item for each result
                         // Do not need to do this if you use the WBSM SDK to create this group
 
-                        middleRestJson = middleRestJson + "          <listEntry>\r\n          <complexEntry defaultRights='2'>\r\n            <configurationProperties>\r\n              <configurationProperty key='key' type='com.scur.type.string' encrypted='false' value='" + @sid + "'/>\r\n              <configurationProperty key='value' type='com.scur.type.string' encrypted='false' value='" + group_name + "'/>\r\n            </configurationProperties>\r\n          </complexEntry>\r\n          <description></description>\r\n        </listEntry>\r\n";
+                        middleRestJson = middleRestJson + "          <listEntry>\r\n          <complexEntry defaultRights='2'>\r\n            <configurationProperties>\r\n              <configurationProperty key='key' type='com.scur.type.string' encrypted='false' value='" + @sid + "'/>\r\n              <configurationProperty key='value' type='com.scur.type.string' encrypted='false' value='" + xml_name + "'/>\r\n            </configurationProperties>\r\n          </complexEntry>\r\n          <description></description>\r\n        </listEntry>\r\n";
                     }
                 }
             }
@@ -682,6 +690,7 @@ namespace ThreeHeadedDog
                 groupList.Text = "No Groups Returned";
                 this.groupsXmlOutput.Text = "";
                 this.restApiXmlOutput.Text = "";
+                this.groupsExportButton.Enabled = false;
                 this.groupsUpload.Enabled = false;
             }
         }

@@ -130,7 +130,10 @@ namespace ThreeHeadedDog
 						    title, 
 						    MessageBoxButtons.YesNo, 
 						    MessageBoxIcon.Question);
-						if (result == DialogResult.Yes 
+						// Only a web address is opened, never a file or program named by the answer
+						Uri target;
+						if (result == DialogResult.Yes && Uri.TryCreate(url, UriKind.Absolute, out target)
+						    && (target.Scheme == Uri.UriSchemeHttp || target.Scheme == Uri.UriSchemeHttps)
 						){
 						    Process.Start(url);
 						}
@@ -187,6 +190,7 @@ namespace ThreeHeadedDog
 			    		}
 			    	} // while
 			  	}
+			  	reader.Close();
 			} catch(Exception ex){ /* Force ignore of possible errors */ } 
 			
 			var curVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
@@ -196,6 +200,9 @@ namespace ThreeHeadedDog
 			    	thdVersionLabel.ForeColor = Color.FromArgb(192, 24, 24);
 			    	return;
 			    }
+			} else if (newVersion == null) {
+				thdVersionLabel.Text = "Unable to Check Version. (" + curVersion.ToString(3) + ")";
+				thdVersionLabel.ForeColor = Color.FromArgb(192, 24, 24);
 			} else if (curVersion.CompareTo(newVersion) < 0){
 		    	thdVersionLabel.Text = "Update Available! Get Version " + newVersion;
 		    	thdVersionLabel.ForeColor = Color.FromArgb(192, 24, 24);
@@ -209,7 +216,10 @@ namespace ThreeHeadedDog
 				    MessageBoxButtons.YesNo, 
 				    MessageBoxIcon.Question);
 
-				if (result == DialogResult.Yes) {
+				// Only a web address is opened, never a file or program named by the answer
+				Uri target;
+				if (result == DialogResult.Yes && Uri.TryCreate(url, UriKind.Absolute, out target)
+				    && (target.Scheme == Uri.UriSchemeHttp || target.Scheme == Uri.UriSchemeHttps)) {
 				    Process.Start(url);
 				    return;
 				}
@@ -283,7 +293,13 @@ namespace ThreeHeadedDog
 		// This action handles the click event for the import from MWG button.
 		private void buttonImport_Click (object sender, EventArgs e)
 		{
-			if (!DownloadBackup()){
+			try {
+				if (!DownloadBackup()){
+					this.DialogResult = DialogResult.Cancel;
+				}
+			} catch (Exception ex) {
+				// An address that is not a URL, or a gateway that cannot be reached
+				MessageBox.Show("Error reading from MWG\r\nURL: " + textBoxMWGuri.Text + "/Konfigurator/REST/backup\r\n" + ex.GetBaseException().Message, "REST Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				this.DialogResult = DialogResult.Cancel;
 			}
 		}
@@ -371,38 +387,43 @@ namespace ThreeHeadedDog
 		{
 			if (textBoxMWGuri.Text != "" && textBoxRESTuser.Text != "" && textBoxRESTpassword.Text != "") { // if fields are filled
 
-				var myClientHandler = new HttpClientHandler();
-				myClientHandler.UseProxy = false;
-				using (var httpClient = new HttpClient(myClientHandler)){
-					httpClient.BaseAddress = new Uri(textBoxMWGuri.Text);
-					httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue(
-						"Basic",
-						Convert.ToBase64String(
-							System.Text.ASCIIEncoding.Default.GetBytes(
-								textBoxRESTuser.Text + ":" + textBoxRESTpassword.Text
+				try {
+					var myClientHandler = new HttpClientHandler();
+					myClientHandler.UseProxy = false;
+					using (var httpClient = new HttpClient(myClientHandler)){
+						httpClient.BaseAddress = new Uri(textBoxMWGuri.Text);
+						httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue(
+							"Basic",
+							Convert.ToBase64String(
+								System.Text.ASCIIEncoding.Default.GetBytes(
+									textBoxRESTuser.Text + ":" + textBoxRESTpassword.Text
+								)
 							)
-						)
-					);
+						);
 
-					HttpResponseMessage response = httpClient.PostAsync("/Konfigurator/REST/login", null).Result;
-					if (response.IsSuccessStatusCode){
-						var responseContent = response.Content;
-						var responseBytes = response.Content.ReadAsByteArrayAsync().Result;
-						MessageBox.Show("Test Successful");
-						return;
+						HttpResponseMessage response = httpClient.PostAsync("/Konfigurator/REST/login", null).Result;
+						if (response.IsSuccessStatusCode){
+							var responseContent = response.Content;
+							var responseBytes = response.Content.ReadAsByteArrayAsync().Result;
+							MessageBox.Show("Test Successful");
+							return;
+						}
+						else {
+							string errorMsg = "Error reading from MWG\r\n";
+							errorMsg += "URL: " + textBoxMWGuri.Text + "/Konfigurator/REST/login\r\n";
+							errorMsg += "Status: " + response.StatusCode + "\r\n";
+							errorMsg += "\r\nMake sure:\r\n";
+							errorMsg += " -REST interface is enabled.\r\n";
+							errorMsg += " -Allow multiple logins per login-name is enabled.\r\n";
+							errorMsg += " -User is assigned to a role that is REST-Interface accessible.\r\n";
+							errorMsg += " -Username and password are correct.\r\n";
+							MessageBox.Show(errorMsg, "REST Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+							return;
+						}
 					}
-					else {
-						string errorMsg = "Error reading from MWG\r\n";
-						errorMsg += "URL: " + textBoxMWGuri.Text + "/Konfigurator/REST/login\r\n";
-						errorMsg += "Status: " + response.StatusCode + "\r\n";
-						errorMsg += "\r\nMake sure:\r\n";
-						errorMsg += " -REST interface is enabled.\r\n";
-						errorMsg += " -Allow multiple logins per login-name is enabled.\r\n";
-						errorMsg += " -User is assigned to a role that is REST-Interface accessible.\r\n";
-						errorMsg += " -Username and password are correct.\r\n";
-						MessageBox.Show(errorMsg, "REST Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-						return;
-					}
+				} catch (Exception ex) {
+					// An address that is not a URL, or a gateway that cannot be reached
+					MessageBox.Show("Error reading from MWG\r\nURL: " + textBoxMWGuri.Text + "/Konfigurator/REST/login\r\n" + ex.GetBaseException().Message, "REST Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
 			else {
@@ -419,21 +440,28 @@ namespace ThreeHeadedDog
 			uploadToMwgMessage.Clear();
 			if (textBoxMWGuri.Text != "" && textBoxRESTuser.Text != "" && textBoxRESTpassword.Text != "") { // if fields are filled
 				
-				// Login to REST API
-				MwgLogin();
+				try {
+					// Login to REST API; a failed login is reported there and nothing is uploaded
+					if (!MwgLogin()) {
+						return;
+					}
 
-				// Get Content of List from the MWG
-				var ldapgroupids = MwgCheckForList("Kerberos: Group ID to Group Name Mapping");
+					// Get Content of List from the MWG
+					var ldapgroupids = MwgCheckForList("Kerberos: Group ID to Group Name Mapping");
 
-				// Check if List exists (if not, upload a new one)
-				var content = restApiXmlOutput.Text;
-				if(ldapgroupids != "" && content != "") { // If List exists
-					MwgUploadList(ldapgroupids, content);
-					MwgLogout();
-				}
-				else if(content != "") { // If List DOESN'T exist
-					MwgUploadNewList(content);
-					MwgLogout();
+					// Check if List exists (if not, upload a new one)
+					var content = restApiXmlOutput.Text;
+					if(ldapgroupids != "" && content != "") { // If List exists
+						MwgUploadList(ldapgroupids, content);
+						MwgLogout();
+					}
+					else if(content != "") { // If List DOESN'T exist
+						MwgUploadNewList(content);
+						MwgLogout();
+					}
+				} catch (Exception ex) {
+					// An address that is not a URL, or a gateway that cannot be reached
+					MessageBox.Show("Error reading from MWG\r\nURL: " + textBoxMWGuri.Text + "\r\n" + ex.GetBaseException().Message, "REST Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
 			else {
@@ -603,7 +631,7 @@ namespace ThreeHeadedDog
 					errorMsg += " -Username and password are correct.\r\n";
 					MessageBox.Show(errorMsg, "REST Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
-				return true;
+				return response.IsSuccessStatusCode;
 			}
 		}
 

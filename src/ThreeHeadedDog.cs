@@ -319,7 +319,8 @@ namespace ThreeHeadedDog
             + passwordNeverChanges + passwordNeverExpires;
 
             command1 += "# Creates user account in AD\r\n";
-            command1 += String.Format(newUser, cnInput.Text, usernameInput.Text, password1Input.Text, dnPathInput.Text, firstName, lastName);
+            // An apostrophe inside a single-quoted PowerShell value is written twice
+            command1 += String.Format(newUser, cnInput.Text.Replace("'", "''"), usernameInput.Text, password1Input.Text.Replace("'", "''"), dnPathInput.Text.Replace("'", "''"), firstName.Replace("'", "''"), lastName.Replace("'", "''"));
 
             command1 += "\r\n\r\n";
 
@@ -335,8 +336,10 @@ namespace ThreeHeadedDog
             }
 
             // The keytab file is named after the primary SPN, which the closing summary repeats.
-            newUser = @"ktpass -princ HTTP/{0}@{1} -mapuser {2} -pass {3} -ptype KRB5_NT_PRINCIPAL -crypto All -out $env:userprofile\Desktop\{0}.keytab";
-            string ktpass = String.Format(newUser, spnInput.Text, realmInput.Text, usernameFullRealm, password1Input.Text, dnPathInput.Text);
+            // The password is single-quoted, so PowerShell passes spaces and special characters as
+            // they are.
+            newUser = @"ktpass -princ HTTP/{0}@{1} -mapuser {2} -pass '{3}' -ptype KRB5_NT_PRINCIPAL -crypto All -out $env:userprofile\Desktop\{0}.keytab";
+            string ktpass = String.Format(newUser, spnInput.Text, realmInput.Text, usernameFullRealm, password1Input.Text.Replace("'", "''"), dnPathInput.Text);
             command1 += "# Generates Keytab\r\n";
             command1 += ktpass;
 
@@ -472,6 +475,7 @@ namespace ThreeHeadedDog
             // Only standard output is redirected, so klist error text never reaches the results
             // box.
             string keytabResult = jklist.StandardOutput.ReadToEnd();
+            jklist.Dispose();
 
             // The ktutil editing controls unlock only after klist has run.
             tableLayoutPanel2.Enabled = true;
@@ -683,9 +687,12 @@ namespace ThreeHeadedDog
                         ktutilSpnsDropdown.Items.Add(spnKey);
                         i++;
                     }
-                    // This throws ArgumentOutOfRangeException when no principal was parsed and the
-                    // dropdown is empty.
-                    ktutilSpnsDropdown.SelectedIndex = 0;
+                    // With no principal parsed the dropdown is empty, so the ktutil controls stay off.
+                    tableLayoutPanel2.Enabled = ktutilSpnsDropdown.Items.Count > 0;
+                    if (ktutilSpnsDropdown.Items.Count > 0)
+                    {
+                        ktutilSpnsDropdown.SelectedIndex = 0;
+                    }
                     
                 }
             }

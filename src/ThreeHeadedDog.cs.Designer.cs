@@ -15,7 +15,7 @@ namespace ThreeHeadedDog
                 }))
             {
                 client.BaseAddress = new System.Uri(this.textBoxMWGuri.Text);
-                var response = client.GetAsync("/Konfigurator/REST/list?name=" + listname).Result;
+                var response = client.GetAsync("/Konfigurator/REST/list?name=" + System.Uri.EscapeDataString(listname)).Result;
                 if (response.IsSuccessStatusCode)
                 {
                     var doc = new System.Xml.XPath.XPathDocument(

@@ -37,7 +37,7 @@ namespace ThreeHeadedDog.Tests
 
                 Assert.StartsWith("Generated Syntax\n# Run the following commands", syntax);
                 Assert.Contains("New-ADUser -Name 'Proxy Kerberos Account' -SamAccountName svc-proxy -AccountPassword (ConvertTo-SecureString -AsPlainText 'Secret123' -Force) -Enabled $true -Path 'CN=Managed Service Accounts,DC=corp,DC=example' -GivenName 'Proxy' -Surname 'Kerberos Account' -Description 'Created by ZenleRen Kerberos Tool' -CannotChangePassword $true -PasswordNeverExpires $true", syntax);
-                string ktpass = @"ktpass -princ HTTP/mwg.corp.example@CORP.EXAMPLE -mapuser CORP\svc-proxy -pass Secret123 -ptype KRB5_NT_PRINCIPAL -crypto All -out $env:userprofile\Desktop\mwg.corp.example.keytab";
+                string ktpass = @"ktpass -princ HTTP/mwg.corp.example@CORP.EXAMPLE -mapuser CORP\svc-proxy -pass 'Secret123' -ptype KRB5_NT_PRINCIPAL -crypto All -out $env:userprofile\Desktop\mwg.corp.example.keytab";
                 Assert.Equal(2, Regex.Matches(syntax, Regex.Escape(ktpass)).Count);
                 Assert.Contains("Set-ADUser -Identity svc-proxy -Replace @{'msDS-SupportedEncryptionTypes'=(((Get-ADUser -Identity svc-proxy).'msDS-SupportedEncryptionTypes') -bor 0x18)}", syntax);
                 foreach (string spn in new[] { "RCMD/mwg.corp.example", "HTTP/proxy.corp.example", "RCMD/proxy.corp.example", "HTTP/vip.corp.example", "RCMD/vip.corp.example" })
@@ -48,6 +48,10 @@ namespace ThreeHeadedDog.Tests
                 Assert.Contains("setspn -X", syntax);
                 Assert.Contains("-r '(sAMAccountName=svc-proxy)'", syntax);
                 Assert.Contains("#    1. Keytab file (mwg.corp.example.keytab)", syntax);
+
+                // A password with a space stays one argument
+                form.Get<TextBox>("password1Input").Text = form.Get<TextBox>("password2Input").Text = "Secret 123";
+                Assert.Contains("-pass 'Secret 123' -ptype", Generate(form));
             });
         }
 

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using System.Xml;
 using Xunit;
 
 namespace ThreeHeadedDog.Tests
@@ -40,6 +41,14 @@ namespace ThreeHeadedDog.Tests
                 Assert.Equal(lists + Environment.NewLine, File.ReadAllText(file));
                 File.Delete(file);
 
+                // Names with & and ' keep the list a valid XML document
+                form.Get<TextBox>("groupsFilterInput").Text = "Sales|CEO";
+                form.Press("getGroupsButton");
+                var document = new XmlDocument();
+                document.LoadXml(form.Get<RichTextBox>("groupsXmlOutput").Text);
+                Assert.Equal(new[] { "Sales & Marketing", "CEO's Office" },
+                    document.SelectNodes("//configurationProperty[@key='value']/@value").Cast<XmlNode>().Select(value => value.Value));
+
                 form.Get<TextBox>("groupsFilterInput").Text = "Printers";
                 form.Press("getGroupsButton");
                 Assert.Equal("No Groups Returned", form.Get<RichTextBox>("groupList").Text);
@@ -75,6 +84,14 @@ namespace ThreeHeadedDog.Tests
                 Assert.Contains("value='Internet Users'/>", list);
                 Assert.Contains("value='Web Filter Admins'/>", list);
             }
+
+            // With the gateway gone the upload reports the error
+            Ui.Run(form =>
+            {
+                Settings(form, Stubs.RestPassword);
+                form.Press("getGroupsButton");
+                Assert.StartsWith("REST Error\nError reading from MWG\r\nURL: http://127.0.0.1:" + Ui.GatewayPort + "\r\n", Ui.Dialogs(() => form.Press("groupsUpload")).Single());
+            });
         }
 
         [Fact]
@@ -90,6 +107,9 @@ namespace ThreeHeadedDog.Tests
                     Settings(form, "wrong");
                     string error = Ui.Dialogs(() => form.Press("settingsTestREST")).Single();
                     Assert.StartsWith("REST Error\nError reading from MWG\r\nURL: http://127.0.0.1:" + Ui.GatewayPort + "/Konfigurator/REST/login\r\nStatus: Unauthorized\r\n", error);
+
+                    form.Get<TextBox>("textBoxMWGuri").Text = "gateway.corp.example";
+                    Assert.StartsWith("REST Error\nError reading from MWG\r\nURL: gateway.corp.example/Konfigurator/REST/login\r\n", Ui.Dialogs(() => form.Press("settingsTestREST")).Single());
 
                     form.Get<TextBox>("textBoxRESTpassword").Text = "";
                     Assert.Equal("\nFill in your MWG credentials.", Ui.Dialogs(() => form.Press("settingsTestREST")).Single());

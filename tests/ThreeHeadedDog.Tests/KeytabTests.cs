@@ -85,6 +85,12 @@ namespace ThreeHeadedDog.Tests
                 var principals = form.Get<ComboBox>("ktutilSpnsDropdown");
                 Assert.Equal(new object[] { "HTTP/mwg.corp.example@CORP.EXAMPLE: Version 3", "HTTP/proxy.corp.example@CORP.EXAMPLE: Version 2" }, principals.Items.Cast<object>());
                 Assert.Equal(0, principals.SelectedIndex);
+
+                // A keytab with no principal, loaded next, leaves nothing to copy
+                form.Get<TableLayoutPanel>("tableLayoutPanel2").Enabled = true;
+                form.Call("processKeytabResults", Klist());
+                Assert.Empty(principals.Items);
+                Assert.False(form.Get<TableLayoutPanel>("tableLayoutPanel2").Enabled);
             });
         }
 
