@@ -195,7 +195,7 @@ namespace ThreeHeadedDog
         private Label label13;
         private Label label14;
 
-        string command1 = "test";
+        string commands = "test";
         String uid = "";
         String kDomain = "";
         // Keytab principal rows (dropdown text) and their service, spn, realm, version and enc_type_name
@@ -293,9 +293,9 @@ namespace ThreeHeadedDog
             // invalid input.
             validation_rules(sender, e);
 
-            command1 = "# Run the following commands induvidually, in an Administrative PowerShell Window\r\n";
-            command1 += "# Please review and modify as needed!\r\n";
-            command1 += "\r\n";
+            commands = "# Run the following commands induvidually, in an Administrative PowerShell Window\r\n";
+            commands += "# Please review and modify as needed!\r\n";
+            commands += "\r\n";
 
             string passwordNeverChanges = noChangePassword.Checked == true ? "-CannotChangePassword $true " : "-CannotChangePassword $false ";
             string passwordNeverExpires = passNeverExpires.Checked == true ? "-PasswordNeverExpires $true" : "-PasswordNeverExpires $false";
@@ -315,14 +315,14 @@ namespace ThreeHeadedDog
                                             .ToArray());
 
             // Create User in AD
-            String newUser = "New-ADUser -Name '{0}' -SamAccountName {1} -AccountPassword (ConvertTo-SecureString -AsPlainText '{2}' -Force) -Enabled $true -Path '{3}' -GivenName '{4}' -Surname '{5}' -Description 'Created by ZenleRen Kerberos Tool' "
+            String cmd = "New-ADUser -Name '{0}' -SamAccountName {1} -AccountPassword (ConvertTo-SecureString -AsPlainText '{2}' -Force) -Enabled $true -Path '{3}' -GivenName '{4}' -Surname '{5}' -Description 'Created by ZenleRen Kerberos Tool' "
             + passwordNeverChanges + passwordNeverExpires;
 
-            command1 += "# Creates user account in AD\r\n";
+            commands += "# Creates user account in AD\r\n";
             // An apostrophe inside a single-quoted PowerShell value is written twice
-            command1 += String.Format(newUser, cnInput.Text.Replace("'", "''"), usernameInput.Text, password1Input.Text.Replace("'", "''"), dnPathInput.Text.Replace("'", "''"), firstName.Replace("'", "''"), lastName.Replace("'", "''"));
+            commands += String.Format(cmd, cnInput.Text.Replace("'", "''"), usernameInput.Text, password1Input.Text.Replace("'", "''"), dnPathInput.Text.Replace("'", "''"), firstName.Replace("'", "''"), lastName.Replace("'", "''"));
 
-            command1 += "\r\n\r\n";
+            commands += "\r\n\r\n";
 
             // Create Keytab
             String[] splitRealmUpper = realmInput.Text.Split('.');
@@ -338,41 +338,41 @@ namespace ThreeHeadedDog
             // The keytab file is named after the primary SPN, which the closing summary repeats.
             // The password is single-quoted, so PowerShell passes spaces and special characters as
             // they are.
-            newUser = @"ktpass -princ HTTP/{0}@{1} -mapuser {2} -pass '{3}' -ptype KRB5_NT_PRINCIPAL -crypto All -out $env:userprofile\Desktop\{0}.keytab";
-            string ktpass = String.Format(newUser, spnInput.Text, realmInput.Text, usernameFullRealm, password1Input.Text.Replace("'", "''"), dnPathInput.Text);
-            command1 += "# Generates Keytab\r\n";
-            command1 += ktpass;
+            cmd = @"ktpass -princ HTTP/{0}@{1} -mapuser {2} -pass '{3}' -ptype KRB5_NT_PRINCIPAL -crypto All -out $env:userprofile\Desktop\{0}.keytab";
+            string ktpass = String.Format(cmd, spnInput.Text, realmInput.Text, usernameFullRealm, password1Input.Text.Replace("'", "''"), dnPathInput.Text);
+            commands += "# Generates Keytab\r\n";
+            commands += ktpass;
 
-            command1 += "\r\n\r\n";
+            commands += "\r\n\r\n";
 
             if (enableAes.Checked)
             {
                 // Enable AES on the user
-                newUser = "Set-ADUser -Identity " + usernameInput.Text + " -Replace @{'msDS-SupportedEncryptionTypes'=(((Get-ADUser -Identity " + usernameInput.Text + ").'msDS-SupportedEncryptionTypes') -bor 0x18)}";
-                command1 += "# Enables AES 128 and 256 on the user account (must be done after generating keytab once)\r\n";
-                command1 += newUser;
-                command1 += "\r\n\r\n";
+                cmd = "Set-ADUser -Identity " + usernameInput.Text + " -Replace @{'msDS-SupportedEncryptionTypes'=(((Get-ADUser -Identity " + usernameInput.Text + ").'msDS-SupportedEncryptionTypes') -bor 0x18)}";
+                commands += "# Enables AES 128 and 256 on the user account (must be done after generating keytab once)\r\n";
+                commands += cmd;
+                commands += "\r\n\r\n";
 
                 // Re-gen keytab
-                command1 += "# Generates Keytab again (required after enabling AES on the user)\r\n";
+                commands += "# Generates Keytab again (required after enabling AES on the user)\r\n";
                 // The same ktpass line is reused, so the second run overwrites the first keytab
                 // file.
-                command1 += ktpass;
-                command1 += "\r\n\r\n";
+                commands += ktpass;
+                commands += "\r\n\r\n";
             }
 
             // If SOCKS Proxy SPNs enabled
             if (enableSocksSpns.Checked)
             {
-                newUser = String.Format("setspn -Q RCMD/{0}", spnInput.Text);
-                command1 += "# Check for duplicate SOCKS Proxy SPN\r\n";
-                command1 += newUser;
-                command1 += "\r\n\r\n";
+                cmd = String.Format("setspn -Q RCMD/{0}", spnInput.Text);
+                commands += "# Check for duplicate SOCKS Proxy SPN\r\n";
+                commands += cmd;
+                commands += "\r\n\r\n";
 
-                newUser = String.Format("setspn -A RCMD/{0} {1}", spnInput.Text, usernameInput.Text);
-                command1 += "# Add SOCKS Proxy SPN\r\n";
-                command1 += newUser;
-                command1 += "\r\n\r\n";
+                cmd = String.Format("setspn -A RCMD/{0} {1}", spnInput.Text, usernameInput.Text);
+                commands += "# Add SOCKS Proxy SPN\r\n";
+                commands += cmd;
+                commands += "\r\n\r\n";
             }
 
             
@@ -380,53 +380,53 @@ namespace ThreeHeadedDog
             // kept.
             foreach (string altSpn in altSpnInput.Text.Split(new []{ Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries))
             {
-                newUser = String.Format("setspn -Q HTTP/{0}", altSpn);
-                command1 += "# Check for duplicate HTTP Proxy SPN\r\n";
-                command1 += newUser;
-                command1 += "\r\n\r\n";
+                cmd = String.Format("setspn -Q HTTP/{0}", altSpn);
+                commands += "# Check for duplicate HTTP Proxy SPN\r\n";
+                commands += cmd;
+                commands += "\r\n\r\n";
 
-                newUser = String.Format("setspn -A HTTP/{0} {1}", altSpn, usernameInput.Text);
-                command1 += "# Add HTTP Proxy SPN\r\n";
-                command1 += newUser;
-                command1 += "\r\n\r\n";
+                cmd = String.Format("setspn -A HTTP/{0} {1}", altSpn, usernameInput.Text);
+                commands += "# Add HTTP Proxy SPN\r\n";
+                commands += cmd;
+                commands += "\r\n\r\n";
 
                 if (enableSocksSpns.Checked)
                 {
-                    newUser = String.Format("setspn -Q RCMD/{0}", altSpn);
-                    command1 += "# Check for duplicate SOCKS Proxy SPN\r\n";
-                    command1 += newUser;
-                    command1 += "\r\n\r\n";
+                    cmd = String.Format("setspn -Q RCMD/{0}", altSpn);
+                    commands += "# Check for duplicate SOCKS Proxy SPN\r\n";
+                    commands += cmd;
+                    commands += "\r\n\r\n";
 
-                    newUser = String.Format("setspn -A RCMD/{0} {1}", altSpn, usernameInput.Text);
-                    command1 += "# Add SOCKS Proxy SPN\r\n";
-                    command1 += newUser;
-                    command1 += "\r\n\r\n";
+                    cmd = String.Format("setspn -A RCMD/{0} {1}", altSpn, usernameInput.Text);
+                    commands += "# Add SOCKS Proxy SPN\r\n";
+                    commands += cmd;
+                    commands += "\r\n\r\n";
                 }
 
 
             }
 
-            command1 += "# Check domain for duplicate SPN's (just in case)\r\n";
-            command1 += "setspn -X";
-            command1 += "\r\n\r\n";
+            commands += "# Check domain for duplicate SPN's (just in case)\r\n";
+            commands += "setspn -X";
+            commands += "\r\n\r\n";
 
             // The sAMAccountName filter uses the raw username, so it must match the account
             // created above.
-            newUser = @"ldifde -f $env:userprofile\Desktop\KerberosAccountInfo.txt -p subtree -l 'dn,sAMAccountName,description,displayName,msds-keyversionnumber,msDS-SupportedEncryptionTypes,name,whenCreated,userPrincipalName,servicePrincipalName' -r '(sAMAccountName=" + usernameInput.Text + ")'";
-            command1 += "# Collect account attributes from Kerberos user\r\n";
-            command1 += newUser;
-            command1 += "\r\n\r\n";
+            cmd = @"ldifde -f $env:userprofile\Desktop\KerberosAccountInfo.txt -p subtree -l 'dn,sAMAccountName,description,displayName,msds-keyversionnumber,msDS-SupportedEncryptionTypes,name,whenCreated,userPrincipalName,servicePrincipalName' -r '(sAMAccountName=" + usernameInput.Text + ")'";
+            commands += "# Collect account attributes from Kerberos user\r\n";
+            commands += cmd;
+            commands += "\r\n\r\n";
 
-            command1 += "# Two files should have been created on your desktop:\r\n";
-            command1 += "#    1. Keytab file (" + spnInput.Text + ".keytab)\r\n";
-            command1 += "#    2. Ldifde results (KerberosAccountInfo.txt)\r\n";
-            command1 += "# Please give these files to the Web Gateway Administrator.\r\n";
+            commands += "# Two files should have been created on your desktop:\r\n";
+            commands += "#    1. Keytab file (" + spnInput.Text + ".keytab)\r\n";
+            commands += "#    2. Ldifde results (KerberosAccountInfo.txt)\r\n";
+            commands += "# Please give these files to the Web Gateway Administrator.\r\n";
 
-            command1 += "\r\n\r\n";
+            commands += "\r\n\r\n";
 
             
             // Modal, so the form waits until the command window is closed.
-            SyntaxForm syntaxForm = new SyntaxForm(command1);
+            SyntaxForm syntaxForm = new SyntaxForm(commands);
             syntaxForm.ShowDialog();
         }
 
