@@ -258,7 +258,7 @@ namespace ThreeHeadedDog
                     string final_spn = "";
 
                     // Just HTTP
-                    final_spn = string.Format("HTTP/{0}", spn); ;
+                    final_spn = string.Format("HTTP/{0}", spn);
                     if (settingsDisableValidation.Checked)
                     {
                         validateExtraSpnsMessage.AppendText("❗  Could not check SPN (" + final_spn + ").", Color.Gray, true);

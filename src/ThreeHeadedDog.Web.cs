@@ -65,7 +65,6 @@ namespace ThreeHeadedDog
 					HttpResponseMessage response = httpClient.GetAsync("/api/versions/thd.xml?version=" + version).Result;
 					if (response.IsSuccessStatusCode)
 					{
-						var responseContent = response.Content;
 						return response.Content.ReadAsStringAsync().Result;
 					}
 				} catch (Exception) { }
@@ -142,7 +141,7 @@ namespace ThreeHeadedDog
 			    	{
 			    		string title = "No Updates Found";
 						string message = "You are running the latest version.";
-						var result = MessageBox.Show(
+						MessageBox.Show(
 						    this, 
 						    message, 
 						    title, 
@@ -226,7 +225,7 @@ namespace ThreeHeadedDog
 			} else {
 				string title = "No Updates Found";
 				string message = "You are running the latest version.";
-				var result = MessageBox.Show(
+				MessageBox.Show(
 				    this, 
 				    message, 
 				    title, 
@@ -241,7 +240,6 @@ namespace ThreeHeadedDog
 		 * Import from MWG Function
 		 */
 		private bool DownloadBackup(){
-			var myClientHandler = new HttpClientHandler();
 			using (var httpClient = new HttpClient()){
 				byte[] responseContent = null;
 
@@ -257,7 +255,6 @@ namespace ThreeHeadedDog
 
 				HttpResponseMessage response = httpClient.PostAsync("/Konfigurator/REST/backup", null).Result;
 				if (response.IsSuccessStatusCode) {
-					var responseHeader = response.Content;
 					responseContent = response.Content.ReadAsByteArrayAsync().Result;
 				}
 				else{
@@ -283,8 +280,6 @@ namespace ThreeHeadedDog
 				}
 
 				File.WriteAllBytes(saveForm.FileName, responseContent);
-
-				var filename = saveForm.FileName;
 
 				return true;
 			}
@@ -403,8 +398,6 @@ namespace ThreeHeadedDog
 
 						HttpResponseMessage response = httpClient.PostAsync("/Konfigurator/REST/login", null).Result;
 						if (response.IsSuccessStatusCode){
-							var responseContent = response.Content;
-							var responseBytes = response.Content.ReadAsByteArrayAsync().Result;
 							MessageBox.Show("Test Successful");
 							return;
 						}
@@ -486,7 +479,6 @@ namespace ThreeHeadedDog
 				var requestContent = new StringContent(content, System.Text.Encoding.UTF8, "application/xml");
 				HttpResponseMessage response = httpClient.PostAsync("/Konfigurator/REST/list?name=Kerberos:%20Group%20ID%20to%20Group%20Name%20Mapping&type=MapType", requestContent).Result;
 				if (response.IsSuccessStatusCode) {
-					var responseContent = response.Content;
 					uploadToMwgMessage.Clear();
 					uploadToMwgMessage.AppendText("✔ List was added.", Color.Green, true);
 					MwgCommit();
@@ -522,7 +514,6 @@ namespace ThreeHeadedDog
 				var requestContent = new StringContent (content, System.Text.Encoding.UTF8, "application/xml");
 				HttpResponseMessage response = httpClient.PutAsync ("/Konfigurator/REST/list/" + listid, requestContent).Result;
 				if (response.IsSuccessStatusCode) {
-					var responseContent = response.Content;
 					uploadToMwgMessage.Clear();
 					uploadToMwgMessage.AppendText("✔ List was updated.", Color.Green, true);
 					MwgCommit();
@@ -552,7 +543,6 @@ namespace ThreeHeadedDog
 				httpClient.BaseAddress = new Uri (textBoxMWGuri.Text);
 				HttpResponseMessage response = httpClient.GetAsync ("/Konfigurator/REST/list/" + listid).Result;
 				if (response.IsSuccessStatusCode) {
-					var responseContent = response.Content;
 					uploadToMwgMessage.Clear();
 					uploadToMwgMessage.AppendText("✔ List was retrieved.", Color.Green, true);
 				} else {
@@ -581,7 +571,6 @@ namespace ThreeHeadedDog
 				httpClient.BaseAddress = new Uri (textBoxMWGuri.Text);
 				HttpResponseMessage response = httpClient.PostAsync ("/Konfigurator/REST/commit", null).Result;
 				if (response.IsSuccessStatusCode) {
-					var responseContent = response.Content;
 					uploadToMwgMessage.Clear();
 					uploadToMwgMessage.AppendText("✔ List was committed.", Color.Green, true);
 				} else {
@@ -617,7 +606,6 @@ namespace ThreeHeadedDog
 				;
 				HttpResponseMessage response = httpClient.PostAsync("/Konfigurator/REST/login", null).Result;
 				if (response.IsSuccessStatusCode) {
-					var responseContent = response.Content;
 					uploadToMwgMessage.Clear();
 					uploadToMwgMessage.AppendText("✔ Login successful.", Color.Green, true);
 				} else {
@@ -647,7 +635,6 @@ namespace ThreeHeadedDog
 				httpClient.BaseAddress = new Uri(textBoxMWGuri.Text);
 				HttpResponseMessage response = httpClient.PostAsync("/Konfigurator/REST/logout", null).Result;
 				if (response.IsSuccessStatusCode) {
-					var responseContent = response.Content;
 					uploadToMwgMessage.Clear();
 					uploadToMwgMessage.AppendText("✔ Logout successful.", Color.Green, true);
 				} else {

@@ -303,9 +303,9 @@ namespace ThreeHeadedDog
 
             // Get First Name and Last Name
             String[] fullName = cnInput.Text.Split(default(string[]), StringSplitOptions.RemoveEmptyEntries);
-            // fullName.Length / 2 is integer division, so the rounding never changes the result: 3
-            // words give 1 given-name word and 2 surname words, 1 word gives an empty given name.
-            var middleFullName = Convert.ToInt32(Math.Round((float)(fullName.Length / 2), MidpointRounding.AwayFromZero));
+            // The first half of the words, rounded down, is the given name: 3 words give 1
+            // given-name word and 2 surname words, 1 word gives an empty given name.
+            var middleFullName = fullName.Length / 2;
             var firstName = string.Join(" ", fullName
                                             .Take(middleFullName)
                                             .ToArray());
@@ -681,11 +681,9 @@ namespace ThreeHeadedDog
 
                     // List SPN dropdown
                     ktutilSpnsDropdown.Items.Clear();
-                    int i = 0;
                     foreach (String spnKey in ktutil_spns.Keys)
                     {
                         ktutilSpnsDropdown.Items.Add(spnKey);
-                        i++;
                     }
                     // With no principal parsed the dropdown is empty, so the ktutil controls stay off.
                     tableLayoutPanel2.Enabled = ktutilSpnsDropdown.Items.Count > 0;
@@ -717,7 +715,6 @@ namespace ThreeHeadedDog
                         + "\r\n"
                         + "ktutil\r\n";
             string ktutil_added = "";
-            var selectedSPNindex = ktutilSpnsDropdown.SelectedIndex;
             // SelectedItem is null until a keytab has been processed, so this line throws if Add
             // is clicked before loading one.
             var selectedSPN = ktutilSpnsDropdown.SelectedItem.ToString();
